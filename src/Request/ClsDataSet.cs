@@ -142,7 +142,7 @@ namespace Hero.Request
         /// </summary>
         public static string Decrypt(string input)
         {
-            string alias = "RSA_PRIVATE_KEY_XML_PLACEHOLDER";
+            string alias = ConfigurationManager.AppSettings["rsa_private_key"];
 
             using (var cryptoServiceProvider = new RSACryptoServiceProvider(1024))
                 try
@@ -270,7 +270,7 @@ namespace Hero.Request
         /// </summary>
         public static string Decrypt(string input)
         {
-            string alias = "RSA_PRIVATE_KEY_XML_PLACEHOLDER";
+            string alias = ConfigurationManager.AppSettings["rsa_private_key"];
 
             using (var cryptoServiceProvider = new RSACryptoServiceProvider(1024))
                 try
