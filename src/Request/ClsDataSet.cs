@@ -54,10 +54,10 @@ namespace Hero.Request
                 }
 
                 // decrypt token
-                string[] myarray = Decrypt(obj.Token).Trim().Split(',');
+                string[] tokenParts = Decrypt(obj.Token).Trim().Split(',');
                 // The decrypted token must read "SystemId,DeviceId"; a token with no comma throws
-                // on myarray[1] and ends up as an "Error:" message.
-                if (myarray[0] != obj.SystemId || myarray[1] != obj.DeviceId)
+                // on tokenParts[1] and ends up as an "Error:" message.
+                if (tokenParts[0] != obj.SystemId || tokenParts[1] != obj.DeviceId)
                 {
                     responseData.Msg = "Invalid Token";
                     return responseData;
@@ -142,16 +142,16 @@ namespace Hero.Request
         /// </summary>
         public static string Decrypt(string input)
         {
-            string alias = ConfigurationManager.AppSettings["rsa_private_key"];
+            string privateKeyXml = ConfigurationManager.AppSettings["rsa_private_key"];
 
             using (var cryptoServiceProvider = new RSACryptoServiceProvider(1024))
                 try
                 {
                     var value = input;
-                    cryptoServiceProvider.FromXmlString(alias);
+                    cryptoServiceProvider.FromXmlString(privateKeyXml);
 
-                    byte[] _bytes = Convert.FromBase64String(value);
-                    var bytes = cryptoServiceProvider.Decrypt(_bytes, true);
+                    byte[] encryptedBytes = Convert.FromBase64String(value);
+                    var bytes = cryptoServiceProvider.Decrypt(encryptedBytes, true);
                     return Encoding.UTF8.GetString(bytes).ToString();
                 }
                 finally
@@ -210,9 +210,9 @@ namespace Hero.Request
 
 
                 string tokenDecrypt = Decrypt(obj.Token).Trim();
-                string[] myarray = tokenDecrypt.Split(',');
+                string[] tokenParts = tokenDecrypt.Split(',');
                 // A token that fails the match skips the query, leaving DatasetContent null.
-                if (myarray[0].Equals(obj.SystemId) && myarray[1].Equals(obj.DeviceId))
+                if (tokenParts[0].Equals(obj.SystemId) && tokenParts[1].Equals(obj.DeviceId))
                 {
                     using (SqlConnection conn = new SqlConnection(ConfigurationManager.AppSettings["str_url"].ToString()))
                     {
@@ -270,16 +270,16 @@ namespace Hero.Request
         /// </summary>
         public static string Decrypt(string input)
         {
-            string alias = ConfigurationManager.AppSettings["rsa_private_key"];
+            string privateKeyXml = ConfigurationManager.AppSettings["rsa_private_key"];
 
             using (var cryptoServiceProvider = new RSACryptoServiceProvider(1024))
                 try
                 {
                     var value = input;
-                    cryptoServiceProvider.FromXmlString(alias);
+                    cryptoServiceProvider.FromXmlString(privateKeyXml);
 
-                    byte[] _bytes = Convert.FromBase64String(value);
-                    var bytes = cryptoServiceProvider.Decrypt(_bytes, true);
+                    byte[] encryptedBytes = Convert.FromBase64String(value);
+                    var bytes = cryptoServiceProvider.Decrypt(encryptedBytes, true);
                     return Encoding.UTF8.GetString(bytes).ToString();
                 }
                 finally
