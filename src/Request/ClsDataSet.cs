@@ -103,7 +103,7 @@ namespace Hero.Request
                                         sb.AppendLine(); // newline between datasets
                                     }
                                     // new dataset starts
-                                    sb.AppendLine($"DATASET_START");
+                                    sb.AppendLine("DATASET_START");
                                     sb.AppendLine($"dataset_name={datasetName}");
                                     sb.AppendLine($"calid={calId}");
                                     sb.AppendLine("files:");
@@ -119,7 +119,7 @@ namespace Hero.Request
                             if (currentDataset != null)
                             {
                                 // last dataset ends
-                                sb.AppendLine($"DATASET_END");
+                                sb.AppendLine("DATASET_END");
                             }
                         }
                     }
@@ -147,12 +147,11 @@ namespace Hero.Request
             using (var cryptoServiceProvider = new RSACryptoServiceProvider(1024))
                 try
                 {
-                    var value = input;
                     cryptoServiceProvider.FromXmlString(privateKeyXml);
 
-                    byte[] encryptedBytes = Convert.FromBase64String(value);
+                    byte[] encryptedBytes = Convert.FromBase64String(input);
                     var bytes = cryptoServiceProvider.Decrypt(encryptedBytes, true);
-                    return Encoding.UTF8.GetString(bytes).ToString();
+                    return Encoding.UTF8.GetString(bytes);
                 }
                 finally
                 {
@@ -214,7 +213,7 @@ namespace Hero.Request
                 // A token that fails the match skips the query, leaving DatasetContent null.
                 if (tokenParts[0].Equals(obj.SystemId) && tokenParts[1].Equals(obj.DeviceId))
                 {
-                    using (SqlConnection conn = new SqlConnection(ConfigurationManager.AppSettings["str_url"].ToString()))
+                    using (SqlConnection conn = new SqlConnection(ConfigurationManager.AppSettings["str_url"]))
                     {
                         conn.Open();
 
@@ -275,12 +274,11 @@ namespace Hero.Request
             using (var cryptoServiceProvider = new RSACryptoServiceProvider(1024))
                 try
                 {
-                    var value = input;
                     cryptoServiceProvider.FromXmlString(privateKeyXml);
 
-                    byte[] encryptedBytes = Convert.FromBase64String(value);
+                    byte[] encryptedBytes = Convert.FromBase64String(input);
                     var bytes = cryptoServiceProvider.Decrypt(encryptedBytes, true);
-                    return Encoding.UTF8.GetString(bytes).ToString();
+                    return Encoding.UTF8.GetString(bytes);
                 }
                 finally
                 {
